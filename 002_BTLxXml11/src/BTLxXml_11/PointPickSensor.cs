@@ -1,0 +1,102 @@
+namespace BTLxXml_11
+{
+    #pragma warning disable
+    /// <summary>
+    /// Pick sensor whose geometry is always a PointSet; the geometry element precedes the pick
+    /// target elements.
+    /// </summary>
+    public class PointPickSensor : X3DPickSensorNode  
+    {
+        
+        private PointSet _item;
+        
+        private System.Collections.Generic.List<object> _items;
+        
+        private string _containerField;
+        
+        public PointPickSensor ()
+        {
+            this._items = new System.Collections.Generic.List<object>();
+            // Created up front, so a new sensor writes an empty PointSet element unless Item is
+            // set to null.
+            this._item = new PointSet();
+            this._containerField = "children";
+        }
+        /// <summary>
+        /// No type is given, so the element holds exactly the declared PointSet type. Order 0 puts
+        /// it before the Order 1 targets.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute("PointSet", Order=0)]
+        public PointSet Item
+        {
+            get
+            {
+                return this._item;
+            }
+            set
+            {
+                this._item = value;
+            }
+        }
+        
+        /// <summary>
+        /// Targets are matched to element names by runtime type. Objects of unlisted types cannot
+        /// be serialized. Order 1 keeps them after the PointSet element.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute("Collision", typeof(Collision), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Anchor", typeof(Anchor), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Billboard", typeof(Billboard), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("StaticGroup", typeof(StaticGroup), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("CADPart", typeof(CADPart), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("CADLayer", typeof(CADLayer), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Switch", typeof(Switch), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("CADAssembly", typeof(CADAssembly), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Inline", typeof(Inline), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("GeoLocation", typeof(GeoLocation), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("GeoLOD", typeof(GeoLOD), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("HAnimJoint", typeof(HAnimJoint), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("EspduTransform", typeof(EspduTransform), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Group", typeof(Group), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("GeoTransform", typeof(GeoTransform), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("SignalPdu", typeof(SignalPdu), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("LOD", typeof(LOD), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("LayoutGroup", typeof(LayoutGroup), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("ScreenGroup", typeof(ScreenGroup), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("TransmitterPdu", typeof(TransmitterPdu), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("ProtoInstance", typeof(ProtoInstance), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Viewport", typeof(Viewport), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("ReceiverPdu", typeof(ReceiverPdu), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Transform", typeof(Transform), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("NurbsSet", typeof(NurbsSet), Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("Shape", typeof(Shape), Order=1)]
+        public System.Collections.Generic.List<object> Items
+        {
+            get
+            {
+                return this._items;
+            }
+            set
+            {
+                this._items = value;
+            }
+        }
+        
+        /// <summary>
+        /// Left out on write while it equals "children", the same value the constructor assigns.
+        /// Changing only one of the two makes the written output differ.
+        /// </summary>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="NMTOKEN")]
+        [System.ComponentModel.DefaultValueAttribute("children")]
+        public string containerField
+        {
+            get
+            {
+                return this._containerField;
+            }
+            set
+            {
+                this._containerField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    /// <summary>
+    /// Interaction logic for SheatingNailingView.xaml
+    /// </summary>
+    public partial class SheatingNailingView : UserControl
+    {
+        /// <summary>
+        /// If the XAML fails to load, the exception is caught and the control is still constructed.
+        /// </summary>
+        public SheatingNailingView()
+        {
+            try
+            {
+                InitializeComponent();
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

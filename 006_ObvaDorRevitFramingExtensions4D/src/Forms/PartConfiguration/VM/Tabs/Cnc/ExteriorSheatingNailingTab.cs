@@ -1,0 +1,30 @@
+using ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
+using ObvaDor.Revit.WPFStyles.Calculations.FontPerformance;
+
+namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Exterior sheathing nailing tab. The caller supplies the localization keys and fallbacks for
+    /// both the caption and the group box title.
+    /// </summary>
+    public class ExteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        public ExteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault)
+        {
+            // The tag is fixed, so every instance shares it regardless of caption.
+            TAG = "ExteriorSheatingNailingTab";
+            DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+            BaseImagePath = $@"pack://application:,,,/ObvaDor.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            // This picture is shared with the CNC nailing and interior nailing tabs.
+            BaseImageName = "CNC_Nailing_Tab1";
+            // The path and name must be set before this call so that the default pictures resolve.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using ObvaDor.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig;
+using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
+using ObvaDor.Revit.WPFStyles.Calculations.FontPerformance;
+
+namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Marking tab for modules. The caller supplies the tag and caption.
+    /// </summary>
+    public class ModuleMarkingConfigTabProvider : MouseMoveChangeImageTabBase
+    {
+        public ModuleMarkingConfigTabProvider(string tagName, string displayName)
+        {
+            TAG = tagName;
+            DisplayName = displayName;
+            BaseImagePath = $@"pack://application:,,,/ObvaDor.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            // This picture is shared with the frame and plates marking tabs.
+            BaseImageName = $"CNC_Mark_Tab";
+            // The path and name must be set before this call so that the default pictures resolve.
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(MarkingConfigVM settings)
+        {
+        }
+    }
+}

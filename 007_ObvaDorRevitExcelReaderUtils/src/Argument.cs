@@ -1,0 +1,14 @@
+namespace ObvaDor.Revit.ExcelReader.Utils {
+    internal class Argument<T> : IArgument<T> {
+        private T _value;
+
+        public Argument(T value) {
+            _value = value;
+        }
+
+        /// <summary>
+        /// Explicit implementation, so Value is reachable only through IArgument&lt;T&gt;.
+        /// </summary>
+        T IArgument<T>.Value => _value;
+    }
+}
