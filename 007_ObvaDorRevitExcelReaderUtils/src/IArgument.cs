@@ -1,0 +1,5 @@
+namespace ObvaDor.Revit.ExcelReader.Utils {
+    internal interface IArgument<out T> {
+        T Value { get; }
+    }
+}

@@ -1,0 +1,22 @@
+using Autodesk.Revit.DB;
+
+namespace ObvaDor.Geometry
+{
+    public static class LineUtils
+    {
+        /// <summary>
+        /// True when both lines have the same end points in the same order; exact, so that equal
+        /// lines also give LineComparer the same hash.
+        /// </summary>
+        public static bool AreLinesEqual(Line first, Line second)
+        {
+            return ArePointsEqual(first.GetEndPoint(0), second.GetEndPoint(0))
+                && ArePointsEqual(first.GetEndPoint(1), second.GetEndPoint(1));
+        }
+
+        private static bool ArePointsEqual(XYZ first, XYZ second)
+        {
+            return first.X == second.X && first.Y == second.Y && first.Z == second.Z;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+// Stand-in for the host's document model (Autodesk.Revit.DB: Document, Element, FamilyInstance,
+// ElementId, FilteredElementCollector): a plain in-memory model, called members only.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public class Document
+    {
+        internal readonly List<Element> Elements = new List<Element>();
+
+        internal ElementId Add(Element element)
+        {
+            Elements.Add(element);
+            return new ElementId(Elements.Count);
+        }
+    }
+
+    public class Element
+    {
+        public Element(Document document, string name = "")
+        {
+            Document = document;
+            Name = name;
+            Id = document.Add(this);
+            UniqueId = Guid.NewGuid().ToString();
+        }
+
+        public Document Document { get; }
+        public ElementId Id { get; }
+        public string UniqueId { get; }
+        public virtual string Name { get; set; }
+    }
+
+    public class FamilyInstance : Element
+    {
+        public FamilyInstance(Document document, string name = "") : base(document, name) { }
+    }
+
+    public class ElementId
+    {
+        public ElementId(int id) { IntegerValue = id; }
+
+        public int IntegerValue { get; }
+
+        public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
+        public override int GetHashCode() => IntegerValue;
+        public override string ToString() => IntegerValue.ToString();
+    }
+
+    public class FilteredElementCollector
+    {
+        private IEnumerable<Element> _elements;
+
+        public FilteredElementCollector(Document document) { _elements = document.Elements; }
+
+        public FilteredElementCollector OfClass(Type type)
+        {
+            _elements = _elements.Where(type.IsInstanceOfType);
+            return this;
+        }
+
+        public IList<Element> ToElements() => _elements.ToList();
+    }
+}
