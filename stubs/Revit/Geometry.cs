@@ -1,4 +1,4 @@
-// Stand-in for the host's geometry types (Autodesk.Revit.DB: XYZ, Curve, Line): real vector maths,
+// Stand-in for the host's geometry types (Autodesk.Revit.DB: XYZ, UV, Curve, Line): real vector maths,
 // called members only.
 using System;
 using System.Globalization;
@@ -13,7 +13,17 @@ namespace Autodesk.Revit.DB
         public double Y { get; }
         public double Z { get; }
 
+        public double DotProduct(XYZ other) => X * other.X + Y * other.Y + Z * other.Z;
+
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2})", X, Y, Z);
+    }
+
+    public class UV
+    {
+        public UV(double u, double v) { U = u; V = v; }
+
+        public double U { get; }
+        public double V { get; }
     }
 
     public abstract class Curve

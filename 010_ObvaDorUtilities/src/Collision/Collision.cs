@@ -7,7 +7,6 @@ using Ac.Products.Geometry;
 
 using Autodesk.Revit.DB;
 
-using Autodesk.Revit.DB.Architecture;
 
 using System.Linq;
 

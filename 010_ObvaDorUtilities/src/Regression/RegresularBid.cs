@@ -1,6 +1,5 @@
 using ObvaDor.Utilities.StatisticalMethods;
 using Ac.Products;
-using ObvaDor.Utilities.Extentions;
 
 namespace ObvaDor.Utilities.Regression
 {

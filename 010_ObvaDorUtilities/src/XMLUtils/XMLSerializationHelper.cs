@@ -40,7 +40,9 @@ namespace ObvaDor.Utilities.XMLUtils
                 XmlDocument xmlDocument = new XmlDocument();
                 xmlDocument.Load(xml);
 
-                XmlValidatingReader oValidator = new XmlValidatingReader(new XmlNodeReader(xmlDocument.DocumentElement));
+                xml.Position = 0;
+
+                XmlValidatingReader oValidator = new XmlValidatingReader(new XmlTextReader(xml));
 
                 oValidator.ValidationType = ValidationType.Schema;
 
@@ -50,12 +52,8 @@ namespace ObvaDor.Utilities.XMLUtils
 
                 oValidator.Schemas.Add(oSchemaCollection);
 
-                // The handler does nothing, so schema errors reported through the event do not
-                // stop the read. Only exceptions thrown while loading or reading mark the result
-                // as failed.
+                // The handler rethrows schema errors, so they mark the result as failed.
                 oValidator.ValidationEventHandler += new ValidationEventHandler(CachedXmlSchemaValidatingReader_ValidationEventHandler);
-
-                xml.Position = 0;
 
                 while (oValidator.Read())
                 {
@@ -78,14 +76,14 @@ namespace ObvaDor.Utilities.XMLUtils
             if ((validationResult == ValidationResult.Success) && (xmlSchemaException == null))
             {
                 // Deserializer
+                xml.Position = 0;
+
                 XmlReader xmlReader = XmlReader.Create(xml);
 
                 XmlSerializer serializer = new XmlSerializer(typeof(Schema));
 
                 try
                 {
-                    xml.Position = 0;
-
                     // Convert the XML schema into an object.
                     schema = (Schema)serializer.Deserialize(xmlReader);
                 }
@@ -102,6 +100,7 @@ namespace ObvaDor.Utilities.XMLUtils
 
         private static void CachedXmlSchemaValidatingReader_ValidationEventHandler(Object o, ValidationEventArgs e)
         {
+            throw e.Exception;
         }
 
         /// <summary>

@@ -1,0 +1,9 @@
+namespace Ac.Products
+{
+    /// <summary>
+    /// A group of components.
+    /// </summary>
+    public class ComponentGroup
+    {
+    }
+}

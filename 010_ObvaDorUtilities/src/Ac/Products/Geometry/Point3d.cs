@@ -1,0 +1,16 @@
+namespace Ac.Products.Geometry
+{
+    public class Point3d
+    {
+        public Point3d(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ac.Products
+{
+    /// <summary>
+    /// A named value of a component.
+    /// </summary>
+    public class Parameter
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+}
