@@ -121,7 +121,7 @@ namespace ObvaDor.Tests
 
             var component = new Component();
             Assert.Equal("", ConfigAppDomain.GetHelpAdress(component));
-            component.Parameters.Add(new Parameter { Key = "AppGuid", Value = "1234" });
+            component.Parameters.Add(new Ac.Products.Parameter { Key = "AppGuid", Value = "1234" });
             ConfigAppDomain.SetValue("1234HelpUrl", "https://help.example/framing");
             Assert.Equal("https://help.example/framing", ConfigAppDomain.GetHelpAdress(component));
             ConfigAppDomain.SetComponentName(null);

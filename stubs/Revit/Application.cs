@@ -1,7 +1,8 @@
-// Stand-in for the host's application objects (Autodesk.Revit.UI.UIControlledApplication,
+// Stand-in for the host's application objects (Autodesk.Revit.UI: UIControlledApplication, UIDocument;
 // Autodesk.Revit.ApplicationServices.ControlledApplication): the library paths are a stored dictionary.
 using System.Collections.Generic;
 using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.ApplicationServices
 {
@@ -17,6 +18,13 @@ namespace Autodesk.Revit.ApplicationServices
 
 namespace Autodesk.Revit.UI
 {
+    public class UIDocument
+    {
+        public UIDocument(Document document) { Document = document; }
+
+        public Document Document { get; }
+    }
+
     public class UIControlledApplication
     {
         public ControlledApplication ControlledApplication { get; } = new ControlledApplication();

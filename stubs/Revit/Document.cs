@@ -1,5 +1,5 @@
-// Stand-in for the host's document model (Autodesk.Revit.DB: Document, Element, FamilyInstance,
-// ElementId, FilteredElementCollector): a plain in-memory model, called members only.
+// Stand-in for the host's document model (Autodesk.Revit.DB: Document, Element, Parameter,
+// FamilyInstance, ElementId, FilteredElementCollector): a plain in-memory model, called members only.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,6 +31,25 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public string UniqueId { get; }
         public virtual string Name { get; set; }
+
+        private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
+
+        public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var parameter) ? parameter : null;
+
+        /// <summary>Host set-up: gives the element a parameter with a value.</summary>
+        public Parameter AddParameter(string name, object value)
+        {
+            var parameter = new Parameter { Value = value };
+            _parameters[name] = parameter;
+            return parameter;
+        }
+    }
+
+    public class Parameter
+    {
+        internal object Value;
+
+        public string AsString() => Value as string;
     }
 
     public class FamilyInstance : Element
