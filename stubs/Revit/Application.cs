@@ -1,5 +1,6 @@
-// Stand-in for the host's application objects (Autodesk.Revit.UI: UIControlledApplication, UIDocument;
-// Autodesk.Revit.ApplicationServices.ControlledApplication): the library paths are a stored dictionary.
+// Stand-in for the host's application objects (Autodesk.Revit.UI: UIControlledApplication, UIDocument,
+// TaskDialog; Autodesk.Revit.ApplicationServices.ControlledApplication): the library paths are a stored
+// dictionary, a task dialog writes to the console.
 using System.Collections.Generic;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
@@ -23,6 +24,12 @@ namespace Autodesk.Revit.UI
         public UIDocument(Document document) { Document = document; }
 
         public Document Document { get; }
+        public View ActiveView { get; set; }
+    }
+
+    public static class TaskDialog
+    {
+        public static void Show(string title, string mainInstruction) => System.Console.WriteLine(title + ": " + mainInstruction);
     }
 
     public class UIControlledApplication

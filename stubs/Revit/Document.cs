@@ -1,5 +1,5 @@
 // Stand-in for the host's document model (Autodesk.Revit.DB: Document, Element, Parameter,
-// FamilyInstance, ElementId, FilteredElementCollector): a plain in-memory model, called members only.
+// ElementId, FilteredElementCollector): a plain in-memory model, called members only.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +15,10 @@ namespace Autodesk.Revit.DB
             Elements.Add(element);
             return new ElementId(Elements.Count);
         }
+
+        public Element GetElement(ElementId id) => Elements.FirstOrDefault(e => e.Id.Equals(id));
+
+        public Creation.Document Create => new Creation.Document(this);
     }
 
     public class Element
@@ -31,6 +35,7 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
         public string UniqueId { get; }
         public virtual string Name { get; set; }
+        public Location Location { get; set; }
 
         private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
 
@@ -52,11 +57,6 @@ namespace Autodesk.Revit.DB
         public string AsString() => Value as string;
     }
 
-    public class FamilyInstance : Element
-    {
-        public FamilyInstance(Document document, string name = "") : base(document, name) { }
-    }
-
     public class ElementId
     {
         public ElementId(int id) { IntegerValue = id; }
@@ -68,7 +68,7 @@ namespace Autodesk.Revit.DB
         public override string ToString() => IntegerValue.ToString();
     }
 
-    public class FilteredElementCollector
+    public class FilteredElementCollector : IEnumerable<Element>
     {
         private IEnumerable<Element> _elements;
 
@@ -81,5 +81,8 @@ namespace Autodesk.Revit.DB
         }
 
         public IList<Element> ToElements() => _elements.ToList();
+
+        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

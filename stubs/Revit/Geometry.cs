@@ -9,11 +9,22 @@ namespace Autodesk.Revit.DB
     {
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
 
+        public static XYZ Zero { get; } = new XYZ(0, 0, 0);
+
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
 
         public double DotProduct(XYZ other) => X * other.X + Y * other.Y + Z * other.Z;
+        public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
+        public double GetLength() => Math.Sqrt(DotProduct(this));
+        public XYZ Normalize() => this / GetLength();
+        public XYZ Negate() => this * -1;
+
+        public static XYZ operator +(XYZ a, XYZ b) => new XYZ(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static XYZ operator -(XYZ a, XYZ b) => new XYZ(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        public static XYZ operator *(XYZ a, double k) => new XYZ(a.X * k, a.Y * k, a.Z * k);
+        public static XYZ operator /(XYZ a, double k) => new XYZ(a.X / k, a.Y / k, a.Z / k);
 
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2})", X, Y, Z);
     }
@@ -29,6 +40,8 @@ namespace Autodesk.Revit.DB
     public abstract class Curve
     {
         public abstract XYZ GetEndPoint(int index);
+
+        public Reference GetEndPointReference(int index) => new Reference(GetEndPoint(index));
     }
 
     public class Line : Curve
@@ -38,6 +51,8 @@ namespace Autodesk.Revit.DB
         private Line(XYZ start, XYZ end) { _start = start; _end = end; }
 
         public static Line CreateBound(XYZ start, XYZ end) => new Line(start, end);
+
+        public XYZ Direction => (_end - _start).Normalize();
 
         public override XYZ GetEndPoint(int index)
         {

@@ -1,0 +1,67 @@
+// Stand-in for the host's extensible storage (Autodesk.Revit.DB.ExtensibleStorage: SchemaBuilder, Schema,
+// Field, AccessLevel): finished schemas are kept in a process-wide registry, found again by their guid.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB.ExtensibleStorage
+{
+    public enum AccessLevel { Public, Vendor, Application }
+
+    public class Field
+    {
+        internal Field(string name, Type keyType, Type valueType) { FieldName = name; KeyType = keyType; ValueType = valueType; }
+
+        public string FieldName { get; }
+        public Type KeyType { get; }
+        public Type ValueType { get; }
+    }
+
+    public class Schema
+    {
+        private static readonly Dictionary<Guid, Schema> registry = new Dictionary<Guid, Schema>();
+
+        internal readonly Dictionary<string, Field> Fields = new Dictionary<string, Field>();
+
+        internal Schema(Guid guid) { GUID = guid; }
+
+        public Guid GUID { get; }
+        public string SchemaName { get; internal set; }
+        public AccessLevel ReadAccessLevel { get; internal set; }
+        public AccessLevel WriteAccessLevel { get; internal set; }
+
+        public static Schema Lookup(Guid guid)
+        {
+            lock (registry) return registry.TryGetValue(guid, out var schema) ? schema : null;
+        }
+
+        internal static void Register(Schema schema)
+        {
+            lock (registry)
+            {
+                if (registry.ContainsKey(schema.GUID)) throw new InvalidOperationException("A schema with this guid already exists.");
+                registry.Add(schema.GUID, schema);
+            }
+        }
+
+        public Field GetField(string name) => Fields.TryGetValue(name, out var field) ? field : null;
+    }
+
+    public class SchemaBuilder
+    {
+        private readonly Schema _schema;
+
+        public SchemaBuilder(Guid guid) { _schema = new Schema(guid); }
+
+        public void SetReadAccessLevel(AccessLevel level) => _schema.ReadAccessLevel = level;
+        public void SetWriteAccessLevel(AccessLevel level) => _schema.WriteAccessLevel = level;
+        public void SetSchemaName(string name) => _schema.SchemaName = name;
+
+        public void AddMapField(string name, Type keyType, Type valueType) => _schema.Fields.Add(name, new Field(name, keyType, valueType));
+
+        public Schema Finish()
+        {
+            Schema.Register(_schema);
+            return _schema;
+        }
+    }
+}
