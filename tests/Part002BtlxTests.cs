@@ -36,7 +36,7 @@ namespace ObvaDor.Tests
             Assert.IsType<Box>(readPrimitive.Item);
             Assert.Equal(new[] { typeof(Shape), typeof(Group) }, readPrimitive.Items.Select(i => i.GetType()));
 
-            string line = Write(new LinePickSensor { Item = new LineSet(), Items = { new Transform() } });
+            string line = Write(new LinePickSensor { Item = new LineSet(), Items = { new BTLxXml_11.Transform() } });
             Assert.True(line.IndexOf("<LineSet") < line.IndexOf("<Transform"));
             Assert.IsType<LineSet>(Read<LinePickSensor>(line).Item);
 

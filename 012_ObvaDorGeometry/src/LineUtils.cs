@@ -14,6 +14,14 @@ namespace ObvaDor.Geometry
                 && ArePointsEqual(first.GetEndPoint(1), second.GetEndPoint(1));
         }
 
+        /// <summary>
+        /// A line without ends through the origin along the direction.
+        /// </summary>
+        public static Line NewLineUnbound(XYZ origin, XYZ direction)
+        {
+            return Line.CreateUnbound(origin, direction);
+        }
+
         private static bool ArePointsEqual(XYZ first, XYZ second)
         {
             return first.X == second.X && first.Y == second.Y && first.Z == second.Z;

@@ -1,8 +1,10 @@
-// Stand-in for the host's document model (Autodesk.Revit.DB: Document, Element, Parameter,
-// ElementId, FilteredElementCollector): a plain in-memory model, called members only.
+// Stand-in for the host's document model (Autodesk.Revit.DB: Document, Element, Parameter, ElementId,
+// Category, BuiltInCategory, Settings, FilteredElementCollector): a plain in-memory model, called
+// members only.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Autodesk.Revit.DB.ExtensibleStorage;
 
 namespace Autodesk.Revit.DB
 {
@@ -17,8 +19,12 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => Elements.FirstOrDefault(e => e.Id.Equals(id));
+        public Element GetElement(string uniqueId) => Elements.FirstOrDefault(e => e.UniqueId == uniqueId);
+        public Element GetElement(Reference reference) => GetElement(reference.ElementId);
 
         public Creation.Document Create => new Creation.Document(this);
+
+        public Settings Settings { get; } = new Settings();
     }
 
     public class Element
@@ -36,8 +42,10 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; }
         public virtual string Name { get; set; }
         public Location Location { get; set; }
+        public Category Category { get; set; }
 
         private readonly Dictionary<string, Parameter> _parameters = new Dictionary<string, Parameter>();
+        private readonly Dictionary<Guid, Entity> _entities = new Dictionary<Guid, Entity>();
 
         public Parameter LookupParameter(string name) => _parameters.TryGetValue(name, out var parameter) ? parameter : null;
 
@@ -48,6 +56,11 @@ namespace Autodesk.Revit.DB
             _parameters[name] = parameter;
             return parameter;
         }
+
+        public Entity GetEntity(Schema schema) => _entities.TryGetValue(schema.GUID, out var entity) ? entity : new Entity();
+        public void SetEntity(Entity entity) => _entities[entity.Schema.GUID] = entity;
+
+        public virtual GeometryObject GetGeometryObjectFromReference(Reference reference) => reference.GeometryObject;
     }
 
     public class Parameter
@@ -55,17 +68,69 @@ namespace Autodesk.Revit.DB
         internal object Value;
 
         public string AsString() => Value as string;
+        public int AsInteger() => Value is int value ? value : 0;
+
+        public bool Set(int value)
+        {
+            Value = value;
+            return true;
+        }
     }
 
     public class ElementId
     {
         public ElementId(int id) { IntegerValue = id; }
+        public ElementId(BuiltInCategory category) : this((int)category) { }
+
+        public static ElementId InvalidElementId { get; } = new ElementId(-1);
 
         public int IntegerValue { get; }
 
         public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
         public override int GetHashCode() => IntegerValue;
         public override string ToString() => IntegerValue.ToString();
+    }
+
+    public enum BuiltInCategory
+    {
+        OST_StructuralFraming = -2001320,
+        OST_StructuralColumns = -2001330,
+        OST_Walls = -2000011,
+    }
+
+    public class Category
+    {
+        internal Category(BuiltInCategory category, string name) { Id = new ElementId(category); Name = name; }
+
+        public ElementId Id { get; }
+        public string Name { get; }
+    }
+
+    public class Categories
+    {
+        private static readonly Dictionary<BuiltInCategory, string> names = new Dictionary<BuiltInCategory, string>
+        {
+            [BuiltInCategory.OST_StructuralFraming] = "Structural Framing",
+            [BuiltInCategory.OST_StructuralColumns] = "Structural Columns",
+            [BuiltInCategory.OST_Walls] = "Walls",
+        };
+
+        private readonly Dictionary<BuiltInCategory, Category> _categories = new Dictionary<BuiltInCategory, Category>();
+
+        public Category this[BuiltInCategory category]
+        {
+            get
+            {
+                if (!_categories.TryGetValue(category, out var found))
+                    _categories[category] = found = new Category(category, names[category]);
+                return found;
+            }
+        }
+    }
+
+    public class Settings
+    {
+        public Categories Categories { get; } = new Categories();
     }
 
     public class FilteredElementCollector : IEnumerable<Element>

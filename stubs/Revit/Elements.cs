@@ -1,9 +1,11 @@
 // Stand-in for the host's element kinds and annotation (Autodesk.Revit.DB: FamilySymbol, FamilyInstance,
 // View, Location, LocationCurve, Reference, ReferenceArray, Dimension, DimensionType, IndependentTag;
-// Autodesk.Revit.DB.Mechanical.Space; Autodesk.Revit.Creation.Document): plain in-memory objects.
+// Autodesk.Revit.DB.Mechanical.Space; Autodesk.Revit.Creation.Document): plain in-memory objects; view
+// names are unique in a document.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB.Mechanical;
 
 namespace Autodesk.Revit.DB
@@ -18,11 +20,25 @@ namespace Autodesk.Revit.DB
         public FamilyInstance(Document document, string name = "") : base(document, name) { }
 
         public Space Space { get; set; }
+
+        public Transform GetTransform() => Transform.Identity;
     }
 
     public class View : Element
     {
         public View(Document document, string name = "") : base(document, name) { }
+
+        /// <summary>The host refuses a name that another view of the document has.</summary>
+        public override string Name
+        {
+            get => base.Name;
+            set
+            {
+                if (Document.Elements.OfType<View>().Any(v => v != this && v.Name == value))
+                    throw new ArgumentException("Name must be unique. The name is already in use.");
+                base.Name = value;
+            }
+        }
     }
 
     public class Location { }
@@ -37,8 +53,11 @@ namespace Autodesk.Revit.DB
     public class Reference
     {
         internal Reference(XYZ globalPoint) { GlobalPoint = globalPoint; }
+        internal Reference(Element element, GeometryObject geometryObject) { ElementId = element.Id; GeometryObject = geometryObject; }
 
         public XYZ GlobalPoint { get; }
+        public ElementId ElementId { get; }
+        internal GeometryObject GeometryObject { get; }
     }
 
     public class ReferenceArray : IEnumerable<Reference>

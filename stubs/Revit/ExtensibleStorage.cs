@@ -1,5 +1,5 @@
 // Stand-in for the host's extensible storage (Autodesk.Revit.DB.ExtensibleStorage: SchemaBuilder, Schema,
-// Field, AccessLevel): finished schemas are kept in a process-wide registry, found again by their guid.
+// Field, FieldBuilder, Entity, AccessLevel): finished schemas are kept in a process-wide registry, found again by their guid.
 using System;
 using System.Collections.Generic;
 
@@ -14,6 +14,32 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public string FieldName { get; }
         public Type KeyType { get; }
         public Type ValueType { get; }
+    }
+
+    public class FieldBuilder
+    {
+        public FieldBuilder SetDocumentation(string documentation) => this;
+    }
+
+    public class Entity
+    {
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
+        internal Entity() { }
+
+        public Entity(Schema schema) { Schema = schema; }
+
+        public Schema Schema { get; }
+
+        public bool IsValid() => Schema != null;
+
+        public T Get<T>(string fieldName) => _values.TryGetValue(fieldName, out var value) ? (T)value : default(T);
+
+        public void Set<T>(string fieldName, T value)
+        {
+            if (Schema.GetField(fieldName) == null) throw new ArgumentException("The schema has no field " + fieldName);
+            _values[fieldName] = value;
+        }
     }
 
     public class Schema
@@ -55,8 +81,14 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public void SetReadAccessLevel(AccessLevel level) => _schema.ReadAccessLevel = level;
         public void SetWriteAccessLevel(AccessLevel level) => _schema.WriteAccessLevel = level;
         public void SetSchemaName(string name) => _schema.SchemaName = name;
+        public void SetVendorId(string vendorId) { }
+        public void SetDocumentation(string documentation) { }
 
-        public void AddMapField(string name, Type keyType, Type valueType) => _schema.Fields.Add(name, new Field(name, keyType, valueType));
+        public FieldBuilder AddMapField(string name, Type keyType, Type valueType)
+        {
+            _schema.Fields.Add(name, new Field(name, keyType, valueType));
+            return new FieldBuilder();
+        }
 
         public Schema Finish()
         {

@@ -1,5 +1,4 @@
 using ObvaDor.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Rules;
-using ObvaDor.Revit.FramingExtensions4D.Forms.SmartDetails.WorkShop;
 using ObvaDor.Revit.WPFStyles.Base;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig

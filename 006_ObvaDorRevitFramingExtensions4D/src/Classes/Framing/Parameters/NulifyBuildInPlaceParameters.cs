@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
+using ObvaDor.CncUtils;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Mark;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Services.GetFrameElement;
@@ -21,8 +22,13 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.Framing.Parameters
             _doc   = doc;
         }
 
+        /// <summary>
+        /// Sets the build-in-place flag to false on each beam GetBeamsToNulify gives.
+        /// </summary>
         public void SetBuildInPlaceToFalse()
         {
+            foreach (FamilyInstance beam in GetBeamsToNulify())
+                beam.LookupParameter(CNC_Constanst.Parameter_Build_in_Place)?.Set(0);
         }
 
         /// <summary>

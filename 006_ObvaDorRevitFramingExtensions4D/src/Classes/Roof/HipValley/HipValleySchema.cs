@@ -1,6 +1,3 @@
-using Ac.Revit.FramingIntegration;
-using ObvaDor.BimCore.Interfaces;
-using ObvaDor.BimCore.Schemas;
 using ObvaDor.Revit.FramingDimensioning;
 using ObvaDor.SplitExtentions;
 using Autodesk.Revit.DB;

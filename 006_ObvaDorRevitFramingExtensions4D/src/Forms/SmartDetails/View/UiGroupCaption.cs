@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows;
 
-namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartDetails.View
+namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.View
 {
     public class UiGroupCaption : INotifyPropertyChanged
     {

@@ -2,7 +2,6 @@ using ObvaDor.CommonControls.Filtering.Implementations.Persistance;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.AdditionalElement;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
-using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.FrameObjects;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Mark;
 using Autodesk.Revit.DB;
 using Prism.Events;
