@@ -96,6 +96,7 @@ namespace Autodesk.Revit.DB
         OST_StructuralFraming = -2001320,
         OST_StructuralColumns = -2001330,
         OST_Walls = -2000011,
+        OST_DivisionProfiles = -2000522,
     }
 
     public class Category
@@ -113,6 +114,7 @@ namespace Autodesk.Revit.DB
             [BuiltInCategory.OST_StructuralFraming] = "Structural Framing",
             [BuiltInCategory.OST_StructuralColumns] = "Structural Columns",
             [BuiltInCategory.OST_Walls] = "Walls",
+            [BuiltInCategory.OST_DivisionProfiles] = "Division Profiles",
         };
 
         private readonly Dictionary<BuiltInCategory, Category> _categories = new Dictionary<BuiltInCategory, Category>();

@@ -1,4 +1,5 @@
 using Autodesk.Revit.DB;
+using ObvaDor.Utilities.AppDomainUtils;
 using System.Collections.Generic;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Classes
@@ -13,5 +14,21 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes
             (int)BuiltInCategory.OST_StructuralFraming,
             (int)BuiltInCategory.OST_StructuralColumns
         };
+
+        /// <summary>
+        /// The per-user folder of the part split configurations.
+        /// </summary>
+        public static string GetSplitPartsConfigPath()
+        {
+            return ApplicationData.GetFolderInApplicationDataAndToolFolder("SplitPartsConfigurations");
+        }
+
+        /// <summary>
+        /// The per-user folder of the sheathing split configurations.
+        /// </summary>
+        public static string GetSplitSheathingPartsConfigPath()
+        {
+            return ApplicationData.GetFolderInApplicationDataAndToolFolder("SplitSheathingPartsConfigurations");
+        }
     }
 }

@@ -1,5 +1,3 @@
-using ObvaDor.Revit.FramingExtensions4D.Classes.FramingProfiles;
-using ObvaDor.Revit.FramingExtensions4D.Classes.Model;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using ObvaDor.Utilities;

@@ -10,7 +10,6 @@ using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared;
-using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.T;
 using ObvaDor.Revit.WPFStyles.ObservableCollections;
 using ObvaDor.SplitExtentions;
 using ObvaDor.Utilities.ErrorLogUtils;

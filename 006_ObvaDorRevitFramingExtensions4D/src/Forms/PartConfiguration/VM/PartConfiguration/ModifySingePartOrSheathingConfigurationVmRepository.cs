@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using ObvaDor.Repository.Common;
 using ObvaDor.Repository.Configuration;
 using ObvaDor.Repository.Repositories.Implementations;
-using ObvaDor.Repository.Repositories.Interfaces;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 using System.Linq;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.Common;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Parts.Split.Strategies;
 using ObvaDor.Utilities;
+using ObvaDor.Revit.FramingExtensions4D.Classes;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration
 {

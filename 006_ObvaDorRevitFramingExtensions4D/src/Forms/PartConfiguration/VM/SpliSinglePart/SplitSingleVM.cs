@@ -71,7 +71,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSingl
                 // current direction is kept.
                 try
                 {
-                    SplitSingleVM settings = AppDomainUtils.ApplicationData.DeserializeXml(typeof(SplitSingleVM), "SplitSingleWindowDataSettings.xml") as SplitSingleVM;
+                    SplitSingleVM settings = ObvaDor.Utilities.AppDomainUtils.ApplicationData.DeserializeXml(typeof(SplitSingleVM), "SplitSingleWindowDataSettings.xml") as SplitSingleVM;
                     if (settings != null)
                     {
                         HorizontalSheatingPlacementDirection = settings.HorizontalSheatingPlacementDirection;
@@ -84,7 +84,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSingl
 
                 modelessSplitForm = new SpliSinglePartForm();
                 modelessSplitForm.DataContext = this;
-                modelessSplitForm.Title = Localization.GetString("globalMessageSelectPartToSplit");
+                modelessSplitForm.Title = Ac.Mui.Localization.GetString("globalMessageSelectPartToSplit");
                 RevitOwnerWindowHandler.SetOwner(modelessSplitForm);
                 ConfigurabelWindowSettingsAutomatic.BindWindowSettingsToFile(modelessSplitForm, "SplitSingleWindowSettings.xml");
                 modelessSplitForm.Closing += FormClosing;

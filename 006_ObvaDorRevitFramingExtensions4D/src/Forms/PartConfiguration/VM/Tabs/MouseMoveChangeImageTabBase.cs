@@ -4,7 +4,7 @@ using System;
 using System.Windows.Input;
 using System.Xml.Serialization;
 using ObvaDor.Revit.WPFStyles.Base;
-using ObvaDor.Revit.FramingExtensions4D.Classes.Model;
+using GLOBAL_STATE = ObvaDor.Revit.FramingExtensions4D.Classes.GLOBAL_STATE;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {
@@ -60,7 +60,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             // with their own variants.
             if (BaseImagePath.Contains(@"NonSheathingParts"))
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.STICK_FRAME)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_STATE.WallOrFloor.Wall)
                 {
                     //Add FloorMetal Custom Images Path
                     if (GLOBAL_STATE.IsSteelTool())
@@ -81,7 +81,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             }
             else
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.STICK_FRAME)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != GLOBAL_STATE.WallOrFloor.Wall)
                 {
                     //Add FloorMetal Custom Images Path
                     if (GLOBAL_STATE.IsSteelTool())

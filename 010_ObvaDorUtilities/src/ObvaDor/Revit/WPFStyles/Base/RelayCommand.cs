@@ -1,24 +1,14 @@
 using System;
-using System.Windows.Input;
 
 namespace ObvaDor.Revit.WPFStyles.Base
 {
     /// <summary>
     /// A command that always can run and hands its parameter to the given action.
     /// </summary>
-    public class RelayCommand : ICommand
+    public class RelayCommand : RelayCommandWithRS
     {
-        private readonly Action<object> _execute;
-
-        public RelayCommand(Action<object> execute)
+        public RelayCommand(Action<object> execute) : base(execute)
         {
-            _execute = execute;
         }
-
-        public event EventHandler CanExecuteChanged { add { } remove { } }
-
-        public bool CanExecute(object parameter) => true;
-
-        public void Execute(object parameter) => _execute(parameter);
     }
 }

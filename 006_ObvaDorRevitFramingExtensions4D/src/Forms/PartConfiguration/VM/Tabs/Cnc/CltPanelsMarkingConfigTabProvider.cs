@@ -1,6 +1,5 @@
 using ObvaDor.Revit.FramingExtensions4D.Classes.CNC.MarkingConfig;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
-using ObvaDor.Revit.WPFStyles.Calculations.FontPerformance;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

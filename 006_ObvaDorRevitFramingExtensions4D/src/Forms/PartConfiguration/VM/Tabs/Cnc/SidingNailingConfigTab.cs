@@ -1,7 +1,6 @@
 using ObvaDor.CommonControls.UI.TreeConfiguration.Classes;
 using ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
-using ObvaDor.Revit.WPFStyles.Calculations.FontPerformance;
 using ObvaDor.Revit.WPFStyles.EventsHandlers.WeakAction;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

@@ -1,5 +1,4 @@
 using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
-using ObvaDor.Revit.WPFStyles.Calculations.FontPerformance;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
 {

@@ -1,0 +1,9 @@
+namespace ObvaDor.SplitExtentions
+{
+    /// <summary>
+    /// How a part is split.
+    /// </summary>
+    public class SplitSettings
+    {
+    }
+}
