@@ -97,6 +97,9 @@ namespace Autodesk.Revit.DB
         OST_StructuralColumns = -2001330,
         OST_Walls = -2000011,
         OST_DivisionProfiles = -2000522,
+        OST_StructuralFramingTags = -2005015,
+        OST_StructuralFoundationTags = -2005014,
+        OST_StructuralColumnTags = -2005018,
     }
 
     public class Category
@@ -115,6 +118,9 @@ namespace Autodesk.Revit.DB
             [BuiltInCategory.OST_StructuralColumns] = "Structural Columns",
             [BuiltInCategory.OST_Walls] = "Walls",
             [BuiltInCategory.OST_DivisionProfiles] = "Division Profiles",
+            [BuiltInCategory.OST_StructuralFramingTags] = "Structural Framing Tags",
+            [BuiltInCategory.OST_StructuralFoundationTags] = "Structural Foundation Tags",
+            [BuiltInCategory.OST_StructuralColumnTags] = "Structural Column Tags",
         };
 
         private readonly Dictionary<BuiltInCategory, Category> _categories = new Dictionary<BuiltInCategory, Category>();

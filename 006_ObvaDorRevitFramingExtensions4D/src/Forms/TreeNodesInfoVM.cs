@@ -12,6 +12,7 @@ using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewMo
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
 using Autodesk.Revit.DB.Structure;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Utils;
+using DefaultConfig = ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 namespace ObvaDor.Revit.FramingExtensions4D.Forms
 {
     public class TreeNodesInfoVM

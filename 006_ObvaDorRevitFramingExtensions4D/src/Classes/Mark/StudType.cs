@@ -15,6 +15,15 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.Mark
         TopCrippleRidgeStud,
         BottomCripleStud,
         BottomTrimmerStud,
-        TopTrimmerStud
+        TopTrimmerStud,
+        HeaderStud,
+        TopSupportHeaderStud,
+        KingStud,
+        SillStud,
+        TrimmerStud,
+        TopStud,
+        BottomStud,
+        NoggingStud,
+        WallEndFEnd
     }
 }

@@ -1,5 +1,4 @@
 using ObvaDor.CommonControls.UI.TreeConfiguration.Classes;
-using Prism.Commands;
 using System;
 using System.Windows;
 

@@ -5,6 +5,10 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Co
     /// </summary>
     public enum ConfigurationType
     {
-        Wood
+        Wood,
+        WoodLog,
+        Siding,
+        Batting,
+        VerticalSiding
     }
 }

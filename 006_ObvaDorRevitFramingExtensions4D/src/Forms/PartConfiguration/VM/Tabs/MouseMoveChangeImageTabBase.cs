@@ -1,3 +1,4 @@
+global using MouseMoveChangeImageTabBase = ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.MouseMoveChangeImageTabBase;
 using ObvaDor.CommonControls.UI.TreeConfiguration.Classes;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using System;

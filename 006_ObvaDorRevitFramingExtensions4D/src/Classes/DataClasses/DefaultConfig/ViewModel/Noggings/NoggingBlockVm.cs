@@ -37,5 +37,18 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
         public CustomConnectionBase Block { get; }
 
         public HorAdditionalElementVM Parent { get; }
+
+        /// <summary>
+        /// The block's place among its siblings, from zero.
+        /// </summary>
+        public int Index { get; set; }
+
+        /// <summary>
+        /// The suffix that tells this block apart: a space and its number, counted from one.
+        /// </summary>
+        public string GetIndexString()
+        {
+            return " " + (Index + 1);
+        }
     }
 }
