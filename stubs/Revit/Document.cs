@@ -60,7 +60,7 @@ namespace Autodesk.Revit.DB
         public Entity GetEntity(Schema schema) => _entities.TryGetValue(schema.GUID, out var entity) ? entity : new Entity();
         public void SetEntity(Entity entity) => _entities[entity.Schema.GUID] = entity;
 
-        public virtual GeometryObject GetGeometryObjectFromReference(Reference reference) => reference.GeometryObject;
+        public GeometryObject GetGeometryObjectFromReference(Reference reference) => reference.GeometryObject;
     }
 
     public class Parameter

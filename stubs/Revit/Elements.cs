@@ -89,7 +89,7 @@ namespace Autodesk.Revit.DB
 
         public View View { get; }
         public Curve Curve { get; }
-        public ReferenceArray References { get; }
+        internal ReferenceArray References { get; }
         public DimensionType DimensionType { get; set; }
 
         /// <summary>The distance between the first and last reference, measured along the line.</summary>

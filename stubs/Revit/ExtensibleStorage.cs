@@ -5,13 +5,12 @@ using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB.ExtensibleStorage
 {
-    public enum AccessLevel { Public, Vendor, Application }
+    public enum AccessLevel { Public }
 
     public class Field
     {
-        internal Field(string name, Type keyType, Type valueType) { FieldName = name; KeyType = keyType; ValueType = valueType; }
+        internal Field(Type keyType, Type valueType) { KeyType = keyType; ValueType = valueType; }
 
-        public string FieldName { get; }
         public Type KeyType { get; }
         public Type ValueType { get; }
     }
@@ -52,8 +51,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 
         public Guid GUID { get; }
         public string SchemaName { get; internal set; }
-        public AccessLevel ReadAccessLevel { get; internal set; }
-        public AccessLevel WriteAccessLevel { get; internal set; }
 
         public static Schema Lookup(Guid guid)
         {
@@ -78,15 +75,15 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
 
         public SchemaBuilder(Guid guid) { _schema = new Schema(guid); }
 
-        public void SetReadAccessLevel(AccessLevel level) => _schema.ReadAccessLevel = level;
-        public void SetWriteAccessLevel(AccessLevel level) => _schema.WriteAccessLevel = level;
+        public void SetReadAccessLevel(AccessLevel level) { }
+        public void SetWriteAccessLevel(AccessLevel level) { }
         public void SetSchemaName(string name) => _schema.SchemaName = name;
         public void SetVendorId(string vendorId) { }
         public void SetDocumentation(string documentation) { }
 
         public FieldBuilder AddMapField(string name, Type keyType, Type valueType)
         {
-            _schema.Fields.Add(name, new Field(name, keyType, valueType));
+            _schema.Fields.Add(name, new Field(keyType, valueType));
             return new FieldBuilder();
         }
 

@@ -9,7 +9,7 @@ namespace Autodesk.Revit.DB
 {
     public enum FailureProcessingResult { Continue, ProceedWithRollBack }
 
-    public enum FailureResolutionType { Default, DeleteElements, FixElements }
+    public enum FailureResolutionType { FixElements }
 
     public interface IFailuresPreprocessor
     {

@@ -1,5 +1,5 @@
 // Stand-in for the host's structural types (Autodesk.Revit.DB.Structure.StructuralMaterialType).
 namespace Autodesk.Revit.DB.Structure
 {
-    public enum StructuralMaterialType { Undefined, Steel, Concrete, Wood, Other }
+    public enum StructuralMaterialType { Steel, Concrete, Wood }
 }
