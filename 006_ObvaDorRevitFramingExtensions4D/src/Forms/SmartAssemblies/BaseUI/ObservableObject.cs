@@ -1,17 +1,11 @@
-using System.ComponentModel;
+using ObvaDor.Revit.WPFStyles.Base;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies.BaseUI
 {
     /// <summary>
-    /// Base of the view models that tell their views about changed values.
+    /// Base of the smart assemblies view models; notifies as BindableBase does.
     /// </summary>
-    public class ObservableObject : INotifyPropertyChanged
+    public class ObservableObject : BindableBase
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void OnPropertyChanged(string propertyName)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
     }
 }
