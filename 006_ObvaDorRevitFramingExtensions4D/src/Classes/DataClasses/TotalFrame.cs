@@ -20,7 +20,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses
             {
                 CommonWallFrameInfo = new CommonWallFrameInfo();
                 CommonWallFrameInfo.ToolsSettings.EnableFormulasForWoodElements =
-                    FramingData.Get(hostElement, FramingData.EnableFormulasForWoodElements) == bool.TrueString;
+                    data.TryGetValue(FramingData.EnableFormulasForWoodElements, out var enabled) && enabled == bool.TrueString;
             }
         }
 

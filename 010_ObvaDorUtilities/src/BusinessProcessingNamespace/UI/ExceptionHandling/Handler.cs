@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using ObvaDor.Utilities.ErrorLogUtils;
 
 namespace BusinessProcessingNamespace.UI.ExceptionHandling
 {
@@ -10,7 +10,7 @@ namespace BusinessProcessingNamespace.UI.ExceptionHandling
     {
         public static void Handle(Exception exception)
         {
-            Trace.TraceError(exception.ToString());
+            ErrorLogger.LogError(exception);
         }
     }
 }
