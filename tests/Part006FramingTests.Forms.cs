@@ -124,6 +124,8 @@ namespace ObvaDor.Tests
             Assert.EndsWith(@"\DimensionPrioritySideWS.png", tabs["DimensioningPriority"].TabOutterImage);
             settings.PositioningRule = DimensionPositioningRules.NoRule;
             Assert.EndsWith(@"\DimensioningRulesNS.png", tabs["DimensioningRules"].TabInnerImage);
+            settings.MainElementPriorities.DimensionFront = settings.MainElementPriorities.DimensionBack = true;
+            Assert.EndsWith(@"\CommonDimensioningFB.png", tabs["CommonDimensioningInView"].TabInnerImage);
         }
 
         [Fact]

@@ -19,6 +19,11 @@ namespace ObvaDor.Tests
             };
 
             Assert.Equal(2, lines.Count);
+
+            Line unbound = Line.CreateUnbound(a, b);
+            Assert.True(lines.Add(unbound));
+            Assert.False(lines.Add(unbound));
+            Assert.True(lines.Add(Line.CreateUnbound(a, b)));
         }
     }
 }

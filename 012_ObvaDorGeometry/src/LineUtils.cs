@@ -6,10 +6,11 @@ namespace ObvaDor.Geometry
     {
         /// <summary>
         /// True when both lines have the same end points in the same order; exact, so that equal
-        /// lines also give LineComparer the same hash.
+        /// lines also give LineComparer the same hash. A line without end points equals only itself.
         /// </summary>
         public static bool AreLinesEqual(Line first, Line second)
         {
+            if (!first.IsBound || !second.IsBound) return ReferenceEquals(first, second);
             return ArePointsEqual(first.GetEndPoint(0), second.GetEndPoint(0))
                 && ArePointsEqual(first.GetEndPoint(1), second.GetEndPoint(1));
         }

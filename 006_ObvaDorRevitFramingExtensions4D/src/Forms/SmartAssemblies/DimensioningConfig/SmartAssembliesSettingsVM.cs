@@ -19,6 +19,14 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningCo
 
         public MainElementPriorities MainElementPriorities { get; set; } = new MainElementPriorities();
 
+        /// <summary>
+        /// A change of the main element's view checks is passed on as a change of the settings.
+        /// </summary>
+        public SmartAssembliesSettingsVM()
+        {
+            MainElementPriorities.PropertyChanged += (sender, e) => OnPropertyChanged(nameof(MainElementPriorities));
+        }
+
         public VisibilitySettings VisibilityMainElement { get; set; } = new VisibilitySettings();
         public VisibilitySettings VisibilitySteelDetails { get; set; } = new VisibilitySettings();
         public VisibilitySettings VisibilityConcreteDetails { get; set; } = new VisibilitySettings();

@@ -123,8 +123,8 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSingl
         }
 
         /// <summary>
-        /// Clears the static reference so a new window can open, then sends Escape to Revit, which
-        /// ends the pick that is running.
+        /// Clears the static reference so a new window can open, sends Escape to Revit, which ends
+        /// the pick that is running, then saves the chosen direction for the next window.
         /// </summary>
         public void FormClosing(object sender, CancelEventArgs e)
         {
@@ -135,6 +135,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSingl
 
                 InputSimulator IS = new InputSimulator();
                 IS.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.ESCAPE);
+                ObvaDor.Utilities.AppDomainUtils.ApplicationData.SerializeXml(this, "SplitSingleWindowDataSettings.xml");
             }
             catch
             {
