@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Autodesk.Revit.DB;
 using ObvaDor.CommonControls.UI.TreeConfiguration.Classes;
 using ObvaDor.Revit.FramingExtensions4D.Classes;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.Common;
+using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
@@ -33,6 +35,7 @@ namespace ObvaDor.Tests
             GLOBAL_STATE.FRAME_HOST_TYPE = GLOBAL_STATE.WallOrFloor.Wall;
             GLOBAL_STATE.TOOL_MATERIAL = StructuralMaterialType.Wood;
             GLOBAL_SETTINGS.OPEN_ALL_TREE = false;
+            GLOBAL_SETTINGS.DocumentStatic = null;
         }
 
         private static Dictionary<string, TreeViewNodeProvider> Nodes<T>(PartOrSheathingConfigurationTreeWindowVM<T> tree) where T : class, ObvaDor.Repository.Configuration.IXmlConfiguration, ObvaDor.Repository.Configuration.IXmlConfigurationWithPersistance<T>, new()
@@ -141,10 +144,19 @@ namespace ObvaDor.Tests
         }
 
         [Fact]
-        public void Repository_turns_a_saved_configuration_into_an_instance_and_writes_instances_back()
+        public void Repository_fills_division_profiles_turns_a_saved_configuration_into_an_instance_and_writes_instances_back()
         {
+            var doc = new Document();
+            var profiles = new[] { "Groove", "Shadow gap" }.Select(name => new FamilySymbol(doc, name) { Category = doc.Settings.Categories[BuiltInCategory.OST_DivisionProfiles] }).ToList();
+            new FamilySymbol(doc, "Stud");
+            GLOBAL_SETTINGS.DocumentStatic = doc;
             var original = new SheathingConfigurationVM { ConfigurationName = "Exterior" };
+            var (inner, outer) = (original.SheatingLayoutSettings.InnerSheathing, original.SheatingLayoutSettings.OuterSheathing);
+            inner.DivisionProfile = new SerializedType { TypeName = "Deleted", TypeUID = "deleted" };
+            outer.DivisionProfile = new SerializedType(profiles[1]);
             var repository = new ModifySingePartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>(new PartOrSheathingConfiguration { SheathingConfiguration = original });
+            Assert.All(new[] { inner, outer }, layer => Assert.Equal(new[] { "Groove", "Shadow gap", "-- None --" }, layer.AvailableDivisionProfiles.Select(p => p.TypeName)));
+            Assert.Equal(("-1", profiles[1].UniqueId), (inner.DivisionProfile.TypeUID, outer.DivisionProfile.TypeUID));
             Assert.Same(original, repository.Configurations.Single().Item);
             Assert.Equal("Exterior", repository.DefaultConfigInfo.ConfigurationName);
             Assert.Equal(GLOBAL_PARAMETERS.GetSplitSheathingPartsConfigPath(), repository.GetPath());

@@ -1,9 +1,6 @@
 using ObvaDor.Repository.Common;
 using ObvaDor.Repository.Configuration;
-using ObvaDor.Utilities.AppDomainUtils;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 
 namespace ObvaDor.Repository.Repositories.Implementations
 {
@@ -15,15 +12,10 @@ namespace ObvaDor.Repository.Repositories.Implementations
         protected List<DeserializedObjectFromFile<T>> _configurations = new List<DeserializedObjectFromFile<T>>();
 
         /// <summary>
-        /// With load false nothing is read, and the subclass fills the list itself.
+        /// Nothing is read here: the subclass fills the list itself.
         /// </summary>
         protected GenericRepository(bool load)
         {
-            if (load)
-                _configurations = Directory.GetFiles(GetPath(), "*.xml")
-                    .Select(file => new DeserializedObjectFromFile<T>(ApplicationData.DeserializeXmlFromPath(typeof(T), file) as T, file))
-                    .Where(configuration => configuration.Item != null)
-                    .ToList();
         }
 
         public IEnumerable<DeserializedObjectFromFile<T>> Configurations => _configurations;
