@@ -127,10 +127,12 @@ namespace ObvaDor.Tests
             ConfigAppDomain.SetComponentName(null);
         }
 
-        private static Component Box(double length, double width, double x, double y)
+        private static Component Box(double length, double width)
         {
-            return new Component { Geometry2DType = Geometry2DType.Box, Length = length, Width = width, Placement3d = new Placement3d { Location = new Point3d(x, y, 0) } };
+            return new Component { Geometry2DType = Geometry2DType.Box, Length = length, Width = width };
         }
+
+        private static Placement3d At(double x, double y) => new Placement3d { Location = new Point3d(x, y, 0) };
 
         [Fact]
         public void TestCollision_matches_single_positions_and_overlapping_or_touching_boxes()
@@ -142,9 +144,9 @@ namespace ObvaDor.Tests
             Assert.True(Collision.TestCollision(single, here, other, here));
             Assert.False(Collision.TestCollision(single, here, other, there));
 
-            Assert.True(Collision.TestCollision(Box(2, 2, 0, 0), null, Box(2, 2, 1, 1), null));
-            Assert.True(Collision.TestCollision(Box(2, 2, 0, 0), null, Box(1, 2, 2, 0), null));
-            Assert.False(Collision.TestCollision(Box(2, 2, 0, 0), null, Box(1, 2, 2.5, 0), null));
+            Assert.True(Collision.TestCollision(Box(2, 2), At(0, 0), Box(2, 2), At(1, 1)));
+            Assert.True(Collision.TestCollision(Box(2, 2), At(0, 0), Box(1, 2), At(2, 0)));
+            Assert.False(Collision.TestCollision(Box(2, 2), At(0, 0), Box(1, 2), At(2.5, 0)));
 
             var minMax = IntersectionUtils.findMinMax2d(new Point2d(3, 0, 5), new Point2d(1, 2, 4));
             Assert.Equal(new[] { 1.0, 0, 4, 3, 2, 5 }, new[] { minMax[0].X, minMax[0].Y, minMax[0].Z, minMax[1].X, minMax[1].Y, minMax[1].Z });

@@ -18,8 +18,8 @@ namespace ObvaDor.Utilities.Collision
     {
         /// <summary>
         /// Two single-position components collide only when length and width match and their
-        /// locations agree within 0.001 on every axis. Otherwise each box is moved by its
-        /// component's own Placement3d and the boxes are tested for overlap.
+        /// locations agree within 0.001 on every axis. Otherwise each box is moved by the
+        /// placement passed with its component and the boxes are tested for overlap.
         /// </summary>
         public static bool TestCollision(Component component1, Placement3d placement1, Component component2, Placement3d placement2)
         {
@@ -38,8 +38,8 @@ namespace ObvaDor.Utilities.Collision
             {
                 Box2d box1 = component1.GetBox2d();
                 Box2d box2 = component2.GetBox2d();
-                box1 = AddPlacementToBox2d(box1, component1.Placement3d);
-                box2 = AddPlacementToBox2d(box2, component2.Placement3d);
+                box1 = AddPlacementToBox2d(box1, placement1);
+                box2 = AddPlacementToBox2d(box2, placement2);
 
                 Point2d Min = new Point2d(Math.Max(box1.Min.X, box2.Min.X), Math.Max(box1.Min.Y, box2.Min.Y), Math.Max(box1.Min.Z, box2.Min.Z));
                 Point2d Max = new Point2d(Math.Min(box1.Max.X, box2.Max.X), Math.Min(box1.Max.Y, box2.Max.Y), Math.Min(box1.Max.Z, box2.Max.Z));

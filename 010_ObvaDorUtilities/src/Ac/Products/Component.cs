@@ -1,18 +1,16 @@
 using System.Collections.Generic;
-using Ac.Products.Geometry;
 using ObvaDor.Utilities.Collision;
 
 namespace Ac.Products
 {
     /// <summary>
-    /// A product component with its plan size, placement and named parameters.
+    /// A product component with its plan size and named parameters.
     /// </summary>
     public class Component
     {
         public Geometry2DType Geometry2DType { get; set; }
         public double Length { get; set; }
         public double Width { get; set; }
-        public Placement3d Placement3d { get; set; }
         public List<Parameter> Parameters { get; } = new List<Parameter>();
 
         /// <summary>
