@@ -34,32 +34,37 @@ namespace ObvaDor.ElementExtentions.StorageClasses.CNC.DataClasses
 
         public CncCommand Command { 
             get => _command;
-            set => _command = value; 
+            set { _command = value; OnPropertyChanged(nameof(Command)); } 
         }
 
         public string CommandCode {
             get => _commandCode; 
-            set =>  _commandCode = value;
+            set { _commandCode = value; OnPropertyChanged(nameof(CommandCode)); }
         }
 
         public double DimensionFromStartEnd
         {
             get => _dimensionFromStartEnd; 
-            set => _dimensionFromStartEnd = value;
+            set { _dimensionFromStartEnd = value; OnPropertyChanged(nameof(DimensionFromStartEnd)); }
         }
 
         public double CommandTolerance 
         {
             get => _commandTolerance; 
-            set => _commandTolerance = value;
+            set { _commandTolerance = value; OnPropertyChanged(nameof(CommandTolerance)); }
         }
 
         public double CommandLength
         {
             get => _commandLength; 
-            set => _commandLength = value;
+            set { _commandLength = value; OnPropertyChanged(nameof(CommandLength)); }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string name)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+        }
     }
 }
