@@ -215,6 +215,10 @@ namespace ObvaDor.Tests
             var logged = Assert.Single(AssemblyErrorLoger.Items);
             Assert.Equal((ReportItemType.SettingAssemblyViewNameFailed, (Element)view), (logged.Type, logged.Element));
             Assert.Contains("\"A-W1\"", logged.Message);
+
+            Assert.False(new ViewConfigItem().SetViewName(view, "W1", "A-"));
+            Assert.Equal("A-W11", view.Name);
+            Assert.Equal(2, AssemblyErrorLoger.Items.Count);
         }
 
         [Fact]

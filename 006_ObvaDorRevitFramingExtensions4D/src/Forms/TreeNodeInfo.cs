@@ -61,11 +61,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms
             {
 
             }
-            // This pair hooks the object's own handler, not this window's, so visibility changes
-            // of the main element do not refresh the tab images here. The line runs twice, which
-            // adds the handler twice, so it fires twice per change.
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.VisibilitySteelDetails.PropertyChanged += SettingsChangeed;
             _sas.VisibilityConcreteDetails.PropertyChanged += SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged +=SettingsChangeed;

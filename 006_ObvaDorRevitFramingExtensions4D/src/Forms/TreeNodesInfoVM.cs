@@ -483,7 +483,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms
             res.Nogging.PreviewResourceImage = pref + res.Nogging.PreviewResourceImage;
             res.Nogging2.PreviewResourceImage = pref + res.Nogging2.PreviewResourceImage;
             res.VerticalNogging.PreviewResourceImage = pref + res.VerticalNogging.PreviewResourceImage;
-            res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
+            res.Brace.PreviewResourceImage = pref + res.Brace.PreviewResourceImage;
             return res;
         }
 

@@ -35,7 +35,11 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        try
+                        {
+                            view.SetViewName(viewNamePrefix + name);
+                        }
+                        catch { }
                     }
 
                     // The check compares against the requested name, so a view that accepted a

@@ -4,6 +4,7 @@ using ObvaDor.Common.Filtering.Model;
 using ObvaDor.CommonControls.Filtering.Implementations.Persistance;
 using ObvaDor.Revit.FramingExtensions4D.Forms.SmartDetails.View;
 using ObvaDor.Revit.WPFStyles.Base;
+using ObvaDor.Utilities.ErrorLogUtils;
 using Autodesk.Revit.DB;
 using System;
 using System.Windows.Input;
@@ -71,7 +72,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
         private void ExecuteShowRotatedPlatesNailingFiltersCommand(object param)
         {
             // If the view model is unset or Filters has fewer than three entries, the exception is
-            // caught and no dialog appears.
+            // logged and no dialog appears.
             try
             {
                 var window = new ThreeFilterWindow();
@@ -101,8 +102,9 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
                        .Convert(RotatedPlatesNailingFiltersVm.Filter3);
                 }
             }
-            catch
+            catch (Exception e)
             {
+                ErrorLogger.LogError(e);
             }
         }
         #endregion
@@ -167,8 +169,9 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
                        .Convert(RotatedPlatesStudsNailingFiltersVm.Filter3);
                 }
             }
-            catch
+            catch (Exception e)
             {
+                ErrorLogger.LogError(e);
             }
         }
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using ObvaDor.Utilities.ErrorLogUtils;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 {
@@ -10,7 +11,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
     public partial class SheatingNailingView : UserControl
     {
         /// <summary>
-        /// If the XAML fails to load, the exception is caught and the control is still constructed.
+        /// If the XAML fails to load, the exception is logged and the control is still constructed.
         /// </summary>
         public SheatingNailingView()
         {
@@ -18,8 +19,9 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
             {
                 InitializeComponent();
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                ErrorLogger.LogError(e);
             }
         }
     }

@@ -1,5 +1,4 @@
 using ObvaDor.Revit.WPFStyles.Base;
-using System.ComponentModel;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig
 {
@@ -8,11 +7,5 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningCo
     /// </summary>
     public class VisibilitySettings : BindableBase
     {
-        /// <summary>
-        /// Reacts to the section's own changes; it has no values that depend on each other.
-        /// </summary>
-        public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
-        {
-        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ObvaDor.Repository.Common;
 using ObvaDor.Repository.Configuration;
@@ -7,6 +8,7 @@ using System.Linq;
 using ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.Common;
 using ObvaDor.Revit.FramingExtensions4D.Classes.Parts.Split.Strategies;
 using ObvaDor.Utilities;
+using ObvaDor.Utilities.ErrorLogUtils;
 using ObvaDor.Revit.FramingExtensions4D.Classes;
 
 namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration
@@ -150,9 +152,9 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfi
                     PartOrSheathingConfigurationVmRepository<T>.FillNeededData(parts, availableInstances, eSettings);
                 }
             }
-            catch
+            catch (Exception e)
             {
-                
+                ErrorLogger.LogError(e);
             }
         }
 
