@@ -17,11 +17,11 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part010UtilitiesTests
+    public class UtilitiesTests
     {
         private readonly string _appData;
 
-        public Part010UtilitiesTests()
+        public UtilitiesTests()
         {
             _appData = Path.Combine(Path.GetTempPath(), "obvador-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_appData);

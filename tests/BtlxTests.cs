@@ -16,7 +16,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part002BtlxTests
+    public class BtlxTests
     {
         private static string Write<T>(T node)
         {

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part009DimensioningTests
+    public class DimensioningTests
     {
         private static Line Line(double x0, double y0, double x1, double y1) => Autodesk.Revit.DB.Line.CreateBound(new XYZ(x0, y0, 0), new XYZ(x1, y1, 0));
 

@@ -19,11 +19,11 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public partial class Part006FramingTests : IDisposable
+    public partial class FramingTests : IDisposable
     {
         private readonly string _appData = Path.Combine(Path.GetTempPath(), "obvador-tests", Guid.NewGuid().ToString("N"));
 
-        public Part006FramingTests()
+        public FramingTests()
         {
             Directory.CreateDirectory(_appData);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _appData);

@@ -33,7 +33,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public partial class Part006FramingTests
+    public partial class FramingTests
     {
         private static T RoundTrip<T>(T value)
         {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part005RevitExtentionsTests
+    public class RevitExtentionsTests
     {
         private static (FailureProcessingResult, string) Preprocess(params FailureMessageAccessor[] failures)
         {

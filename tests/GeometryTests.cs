@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part012GeometryTests
+    public class GeometryTests
     {
         [Fact]
         public void LineComparer_drops_an_equal_line_and_keeps_a_reversed_one()

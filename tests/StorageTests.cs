@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part011StorageTests
+    public class StorageTests
     {
         [Fact]
         public void CncCommandInfo_tells_its_listeners_which_value_changed()

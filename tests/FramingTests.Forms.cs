@@ -20,7 +20,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public partial class Part006FramingTests
+    public partial class FramingTests
     {
         [Fact]
         public void Framing_tree_layouts_differ_in_captions_icons_preview_keys_and_visibility()

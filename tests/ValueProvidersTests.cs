@@ -4,7 +4,7 @@ using Xunit;
 
 namespace ObvaDor.Tests
 {
-    public class Part003ValueProvidersTests
+    public class ValueProvidersTests
     {
         [Fact]
         public void ElementsProviderOfType_gives_only_the_elements_of_that_class()
