@@ -60,7 +60,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies
         {
             try
             {
-                string path = xxUtils.BrowseForFile(FullPath);
+                string path = FileDialogUtils.BrowseForFile(FullPath);
                 // A null result leaves FullPath unchanged.
                 if (path != null)
                 {

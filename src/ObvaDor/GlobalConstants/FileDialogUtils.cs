@@ -2,7 +2,7 @@ using Microsoft.Win32;
 
 namespace ObvaDor.GlobalConstants
 {
-    public static class xxUtils
+    public static class FileDialogUtils
     {
         /// <summary>
         /// Lets the user choose a file, starting from the current one; null when cancelled.
