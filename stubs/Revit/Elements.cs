@@ -99,7 +99,7 @@ namespace Autodesk.Revit.DB
             {
                 XYZ first = null, last = null;
                 foreach (var reference in References) { first = first ?? reference.GlobalPoint; last = reference.GlobalPoint; }
-                return first == null ? (double?)null : Math.Abs((last - first).DotProduct(((Line)Curve).Direction));
+                return first == null ? null : Math.Abs((last - first).DotProduct(((Line)Curve).Direction));
             }
         }
     }

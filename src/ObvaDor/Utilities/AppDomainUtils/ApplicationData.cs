@@ -362,10 +362,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetToolNameFolderName()
         {
-            string sFAMacros_ProductD11_Object = Resources.ApplicationData_ProductD11;
-            string sFAMacros_ProductD11 = ConfigAppDomain.GetValue("ApplicationData_ProductD11", sFAMacros_ProductD11_Object);
-
-            return sFAMacros_ProductD11;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductD11", Resources.ApplicationData_ProductD11);
         }
 
         /// <summary>
@@ -587,9 +584,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
 
             string sFullPath = Path.Combine(sApplicationData, path);
 
-            string sFullFileName = GetFullPath(sFullPath, sFileName, FileExistsAction.None);
-
-            return sFullFileName;
+            return GetFullPath(sFullPath, sFileName, FileExistsAction.None);
         }
 
 
@@ -838,9 +833,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
         {
             string path = Path.Combine(productFolder, subProductFolder); string sApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-            string fullPath = Path.Combine(sApplicationData, path);
-
-            return fullPath;
+            return Path.Combine(sApplicationData, path);
         }
 
 

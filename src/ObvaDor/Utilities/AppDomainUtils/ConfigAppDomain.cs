@@ -35,9 +35,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
         {
             // Reads the LibraryPathFull key, which is a different key from the one
             // SetComponentLibaryPath writes.
-            string path = GetValue("PelreLiaRevitBidExtentionsD11.LibraryPathFull", "").ToString();
-
-            return path;
+            return GetValue("PelreLiaRevitBidExtentionsD11.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -54,10 +52,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            string path = GetValue("PelreLiaRevitBidExtentionsD11.LibraryPath", "").ToString();
-
-
-            return path;
+            return GetValue("PelreLiaRevitBidExtentionsD11.LibraryPath", "");
         }
 
 
@@ -77,9 +72,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
         {
             try
             {
-                string path = GetValue("ObvaDor.Domain.LibraryPath", "").ToString();
-
-                return path;
+                return GetValue("ObvaDor.Domain.LibraryPath", "");
             }
             catch
             {
@@ -93,9 +86,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
         {
             try
             {
-                string path = GetValue("Ac.Domain.DataFolderPath", "").ToString();
-
-                return path;
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -201,7 +192,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD11.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD11.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -211,7 +202,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD11.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD11.ActiveFunction", "");
         }
 
         /// <summary>
@@ -219,7 +210,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD11.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD11.ComponentName", "tools4revit");
         }
 
 
@@ -231,7 +222,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD11.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD11.DisplayVersion", "");
         }
 
 
@@ -242,7 +233,7 @@ namespace ObvaDor.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD11.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD11.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

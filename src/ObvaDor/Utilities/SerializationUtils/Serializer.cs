@@ -36,8 +36,7 @@ namespace ObvaDor.Utilities.SerializationUtils
             XmlTextWriter xw = null;
             try
             {
-                FileStream oStream = null;
-                oStream = File.Open(sFileName, FileMode.Create);
+                FileStream oStream = File.Open(sFileName, FileMode.Create);
 
                 xw = new XmlTextWriter(oStream, System.Text.Encoding.Unicode);
                 xw.Formatting = Formatting.Indented;
@@ -85,7 +84,7 @@ namespace ObvaDor.Utilities.SerializationUtils
                     finally
                     {
                         if (oTextReader != null)
-                            ((IDisposable)oTextReader).Dispose();
+                            oTextReader.Dispose();
                     }
                 }
             }
@@ -107,8 +106,7 @@ namespace ObvaDor.Utilities.SerializationUtils
             {
 
 
-                byte[] b = null;
-                b = Convert.FromBase64String(br);
+                byte[] b = Convert.FromBase64String(br);
 
                 using (MemoryStream ms = new MemoryStream())
                 {

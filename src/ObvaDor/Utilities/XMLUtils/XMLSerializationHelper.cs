@@ -192,7 +192,7 @@ namespace ObvaDor.Utilities.XMLUtils
                 return Tuple.Create(
                     Tuple.Create(ValidationResult.Success, (XmlSchemaException)null),
                     Tuple.Create(ReadResult.Success, exception),
-                    (object)serializer.Deserialize(xmlReader)
+                    serializer.Deserialize(xmlReader)
                     );
             }
             catch (InvalidOperationException e)

@@ -12,10 +12,7 @@ namespace ObvaDor.Revit.Extentions.Forms
         #region IFailuresPreprocessor Members
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
         {
-            List<FailureResolutionType> faultTypes = new List<FailureResolutionType>();
-            List<FailureMessageAccessor> fma = new List<FailureMessageAccessor>();
             IList<FailureMessageAccessor> failures = failuresAccessor.GetFailureMessages();
-            string transactionName = failuresAccessor.GetTransactionName();
             foreach (FailureMessageAccessor failureMessageAccessor in failures)
             {
                 // A message whose resolution has already been attempted three or more times rolls

@@ -254,8 +254,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms
                     {
                         try
                         {
-                            var t = (object)tctp;
-                            t.GetType().GetMethod("RefreshTabImages")?.Invoke(t, new object[] { SAS });
+                            tctp.GetType().GetMethod("RefreshTabImages")?.Invoke(tctp, new object[] { SAS });
 
                         }
                         catch

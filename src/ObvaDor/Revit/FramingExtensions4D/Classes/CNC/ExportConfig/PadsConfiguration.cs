@@ -38,9 +38,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
         /// </summary>
         public static PadsConfiguration InitNew()
         {
-            var padsConfiguration = new PadsConfiguration();
-
-            return padsConfiguration;
+            return new PadsConfiguration();
         }
     }
 }

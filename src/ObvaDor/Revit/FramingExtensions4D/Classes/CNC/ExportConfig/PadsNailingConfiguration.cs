@@ -94,9 +94,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
         /// </summary>
         public static PadsNailingConfiguration InitNew()
         {
-            var config = new PadsNailingConfiguration();
-
-            return config;
+            return new PadsNailingConfiguration();
         }
     }
 }

@@ -41,7 +41,9 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
             };
 
             //создаем виеввью модель коллекции настроек noggingblock
-            NoggingBlockVm result = new NoggingBlockVm(
+            // The block view model is returned; the HorAdditionalElementVM is reachable only
+            // through it.
+            return new NoggingBlockVm(
                 null,
                 null,
                 settings.NoggingSettings.Block,
@@ -56,9 +58,6 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Vi
                 null,
                 res,
                 null);
-            // The block view model is returned; the HorAdditionalElementVM is reachable only
-            // through it.
-            return result;
         }
     }
 

@@ -30,9 +30,9 @@ public static class FormOldSettingsMigrator {
         join.JoinItemDefinition.Rotate180 = oldSettings.Rotate180;
         join.JoinItemDefinition.DepthByLayer = oldSettings.UseCoreData;
 
-        // The member type is built from the old setting itself, cast to its common type info base,
-        // so depth-based type selection carries over.
-        join.TypeDefinition = new SerializedTypeByDepth((CommonTypeInfoBase)oldSettings);
+        // The member type is built from the old setting itself, as its common type info base, so
+        // depth-based type selection carries over.
+        join.TypeDefinition = new SerializedTypeByDepth(oldSettings);
 
         ret.Definition.Items.Add(join);
         return ret;

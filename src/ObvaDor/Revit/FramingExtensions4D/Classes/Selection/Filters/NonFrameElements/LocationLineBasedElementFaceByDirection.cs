@@ -26,7 +26,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Classes.Selection.Filters.NonFrameEl
     {
       var faceAndTransfom = GetFaceFromReference(reference);
       // No face, nothing to compare, so reject.
-      if ((object)faceAndTransfom == null)
+      if (faceAndTransfom == null)
         return false;
       // A normal pointing either way along the direction is accepted, so opposite faces both
       // qualify.

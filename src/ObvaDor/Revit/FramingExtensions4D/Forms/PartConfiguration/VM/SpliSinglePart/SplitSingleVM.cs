@@ -130,11 +130,9 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSingl
         {
             try
             {
-                Window w = sender as Window;
                 modelessSplitForm = null;
 
-                InputSimulator IS = new InputSimulator();
-                IS.Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.ESCAPE);
+                new InputSimulator().Keyboard.KeyPress(WindowsInput.Native.VirtualKeyCode.ESCAPE);
                 ObvaDor.Utilities.AppDomainUtils.ApplicationData.SerializeXml(this, "SplitSingleWindowDataSettings.xml");
             }
             catch
