@@ -80,10 +80,10 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms
 
             
             // Tree nodes are built only after all handlers are attached.
-            TestInit();
+            InitTreeNodes();
 
         }
-        void TestInit()
+        void InitTreeNodes()
         {
             var Main_CommonDimensioningInViewTabProvider = new CommonDimensioningInViewTabProvider();
             var Main_DimensioningRulesTabProvider = new DimensioningRulesTabProvider();
@@ -301,10 +301,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms
 
                     if (prio != null)
                     {
-                        var i1 = prio.Item;
-
-                      
-                        switch (i1)
+                        switch (prio.Item)
                         {
                             case Priority.DimensionableItemType.Unknown:
                                 break;

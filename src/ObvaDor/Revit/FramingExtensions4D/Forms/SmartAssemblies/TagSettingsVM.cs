@@ -35,26 +35,26 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies
         /// </summary>
         public TagSettingsVM(Document doc)
         {
-            TestInit(doc);
+            InitTagCategoryItems(doc);
         }
 
         /// <summary>
         /// Each pair gets its own item instances, and both lists are queried again for each pair,
         /// so the pairs share no objects.
         /// </summary>
-        private void TestInit(Document doc)
+        private void InitTagCategoryItems(Document doc)
         {
             TagCategoryItems = new List<TagSettingsPair>();
             TagSettingsPair tsp1 = new TagSettingsPair();
             TagSettingsPair tsp2 = new TagSettingsPair();
 
             tsp1.Cat = new FramingExtensions4D.Classes.WorkShop.CategoryConfigItem();
-            tsp1.Cat.SetAllTemplates(GetAllTagtemplatesInDocument(doc), doc);
+            tsp1.Cat.SetAllTemplates(GetAllTagCategoriesInDocument(doc), doc);
             tsp1.ConfigItem = new FramingExtensions4D.Classes.WorkShop.TagTemplateConfigItem();
             tsp1.ConfigItem.SetAllTemplates(FramingExtensions4D.Classes.WorkShop.TagTemplateConfigItem.GetAllTagTemplatesInDocument(doc), doc);
 
             tsp2.Cat = new FramingExtensions4D.Classes.WorkShop.CategoryConfigItem();
-            tsp2.Cat.SetAllTemplates(GetAllTagtemplatesInDocument(doc), doc);
+            tsp2.Cat.SetAllTemplates(GetAllTagCategoriesInDocument(doc), doc);
             tsp2.ConfigItem = new FramingExtensions4D.Classes.WorkShop.TagTemplateConfigItem();
             tsp2.ConfigItem.SetAllTemplates(FramingExtensions4D.Classes.WorkShop.TagTemplateConfigItem.GetAllTagTemplatesInDocument(doc), doc);
 
@@ -67,7 +67,7 @@ namespace ObvaDor.Revit.FramingExtensions4D.Forms.SmartAssemblies
         /// foundation and column tag categories. They are sorted by display name, so where "None"
         /// lands depends on the localized text.
         /// </summary>
-        public static List<ElementIdAndName> GetAllTagtemplatesInDocument(Document doc)
+        public static List<ElementIdAndName> GetAllTagCategoriesInDocument(Document doc)
         {
             var bics = new List<BuiltInCategory>();
             bics.Add(BuiltInCategory.OST_StructuralFramingTags);
